@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum HideFlags { None = 0, DontSave = 52 }
+	public enum HideFlags { None, DontSave }
 
 	public class Object
 	{
