@@ -306,10 +306,8 @@ public class Menu_Script : MonoBehaviour {
 				Weapons_Bool=false;
 			}
 
-			// "Season" is overwritten on every GUI pass by each unlocked tier in order, so it ends
-			// up holding the highest unlocked tier, whichever button is pressed. The distance
-			// default is 0, so tier 1 is always available.
-			if(PlayerPrefs.GetFloat("Total_Distance")>=0) {
+			// Each unlocked tier's button stores that tier as "Season" when it is pressed.
+			if(PlayerPrefs.GetFloat("Total_Distance")>=20000) {
 
 				if (GUI.Button (new Rect(SW*0.3f,SH*0.6f,SW*0.14f,SH*0.13f), string.Empty,Menu_Skin.customStyles[10])) {
 					Weapons_Bool=true;
@@ -317,8 +315,8 @@ public class Menu_Script : MonoBehaviour {
 						source.PlayOneShot(Play_Sound);
 					}
 					Mission_Objective_Bool = true;
+					PlayerPrefs.SetInt("Season",1);
 				}
-				PlayerPrefs.SetInt("Season",1);
 			}
 			// Tier 2 needs both conditions, checked against "Total_Kills" only. The labels below
 			// show these thresholds, and they must be kept in step with these numbers by hand.
@@ -330,8 +328,8 @@ public class Menu_Script : MonoBehaviour {
 						source.PlayOneShot(Play_Sound);
 					}
 					Mission_Objective_Bool = true;
+					PlayerPrefs.SetInt("Season",2);
 				}
-				PlayerPrefs.SetInt("Season",2);
 			} else {
 				GUI.DrawTexture(new Rect(SW*0.505f,SH*0.21f,SW*0.185f,SH*0.5f),Season_background);
 				GUI.Button(new Rect(SW*0.515f,SH*0.655f,SW*0.14f,SH*0.06f), string.Empty,Menu_Skin.customStyles[11]);
@@ -347,14 +345,13 @@ public class Menu_Script : MonoBehaviour {
 						source.PlayOneShot(Play_Sound);
 					}
 					Mission_Objective_Bool = true;
+					PlayerPrefs.SetInt("Season",3);
 				}
-				PlayerPrefs.SetInt("Season",3);
 			} else {
 				GUI.DrawTexture(new Rect( SW*0.723f, SH*0.21f, SW*0.185f, SH*0.5f),Season_background);
 				GUI.Button (new Rect(SW*0.74f,SH*0.655f,SW*0.14f,SH*0.06f), string.Empty,Menu_Skin.customStyles[11]);
 			}
-			// These labels show the unlock requirements as fixed text. "20000 m" is shown for the
-			// second card, but the code for that card only checks distance >= 0.
+			// These labels show the unlock requirements as fixed text.
 			GUI.Label(new Rect(SW*0.33f,SH*0.3f,SW*0.14f,SH*0.06f),"RUN",Menu_Skin.customStyles[21]);
 			GUI.Label(new Rect(SW*0.3f,SH*0.375f,SW*0.14f,SH*0.06f),"20000 m",Menu_Skin.customStyles[21]);
 			GUI.Label(new Rect(SW*0.56f,SH*0.3f,SW*0.14f,SH*0.06f),"RUN",Menu_Skin.customStyles[21]);

@@ -120,21 +120,27 @@ public class GameTests {
 	}
 
 	[Theory]
-	[InlineData ("Total_Distance=24999.9 Total_Kills=5000 Total_Kills1=5000", 1, 2)]
-	[InlineData ("Total_Distance=25000 Total_Kills=1000 Total_Kills1=1499", 2, 1)]
-	[InlineData ("Total_Distance=50000 Total_Kills=999 Total_Kills1=1500", 3, 1)]
-	public void Seasons_unlock_by_distance_and_kills (string progress, int season, int locked) {
+	[InlineData ("Total_Distance=19999.9 Total_Kills=5000 Total_Kills1=5000", "", 2)]
+	[InlineData ("Total_Distance=25000 Total_Kills=1000 Total_Kills1=1499", "1 2", 1)]
+	[InlineData ("Total_Distance=50000 Total_Kills=999 Total_Kills1=1500", "1 3", 1)]
+	public void Seasons_unlock_by_distance_and_kills_and_each_card_stores_its_own (string progress, string seasons, int locked) {
 		Start (1, progress);
 		Tap ("play");
 		Tap ("control 1");
-		Assert.Equal (season, PlayerPrefs.GetInt ("Season"));
 		Assert.Equal (locked, screen.Count (l => l.StartsWith ("button locked:")));
 		Assert.Equal (locked, screen.Count (l => l.StartsWith ("texture seasons_background ")));
+		string stored = "";
+		for (int n = 0; n < screen.Count (l => l.StartsWith ("button season select:")); n++) {
+			Tap ("season select", n);
+			stored += PlayerPrefs.GetInt ("Season") + " ";
+			Tap ("back");
+		}
+		Assert.Equal (seasons, stored.Trim ());
 	}
 
 	[Fact]
 	public void Season_cards_set_Weapons_Bool_and_open_the_missions_and_Back_steps_back () {
-		Start (1);
+		Start (1, "Total_Distance=20000");
 		Tap ("play");
 		Tap ("control 1");
 		Tap ("season select");

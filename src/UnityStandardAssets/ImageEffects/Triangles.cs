@@ -53,6 +53,7 @@ namespace UnityStandardAssets.ImageEffects
 			// For example, 100x300 cells gives 30000 triangles, so two meshes of 21666 and 8334.
 			int meshCount = Mathf.CeilToInt (((float)totalTris) / (maxTris));
 
+			Cleanup ();
 			meshes = new Mesh[meshCount];
 
 			for (int i = 0; i < meshCount; i++) {
