@@ -221,7 +221,7 @@ public class GameTests {
 		GameObject bullet = GameObject.Find ("Bullet");
 		Assert.Equal (270, bullet.transform.rotation.eulerAngles.y, 3);
 		Wait (0.25f);
-		Assert.Equal (17 * 75 / 64f, bullet.transform.position.z, 3);
+		Assert.Equal (17 * 75 * Engine.Step, bullet.transform.position.z, 3);
 		Assert.Equal (-3, bullet.transform.position.x, 3);
 		Assert.Same (bullet, GameObject.Find ("Bullet"));
 		Wait (0.25f);
