@@ -26,7 +26,7 @@ public class bullet_translate : MonoBehaviour {
 
 	void OnCollisionEnter (Collision collision) {
 
-		// Hitting anything untagged "Zombie" leaves it flying.
+		// Hitting anything not tagged "Zombie" leaves it flying.
 		if(collision.gameObject.tag == "Zombie"){
 			Destroy (gameObject);
 		}
