@@ -129,8 +129,9 @@ public class GameTests {
 		Tap ("control 1");
 		Assert.Equal (locked, screen.Count (l => l.StartsWith ("button locked:")));
 		Assert.Equal (locked, screen.Count (l => l.StartsWith ("texture seasons_background ")));
+		int cards = screen.Count (l => l.StartsWith ("button season select:"));
 		string stored = "";
-		for (int n = 0; n < screen.Count (l => l.StartsWith ("button season select:")); n++) {
+		for (int n = 0; n < cards; n++) {
 			Tap ("season select", n);
 			stored += PlayerPrefs.GetInt ("Season") + " ";
 			Tap ("back");
